@@ -22,6 +22,8 @@ public class DialogTests
             Find<Button>(d, "button2").PerformClick();
             Assert.False(d.Visible);
             Assert.Equal("\"clickEvent\":{\"action\":\"run_command\",\"value\":\"/say hi\"}", d.ToJText());
+            d.cont = "/say \"hi\" C:\\x\r\ny";
+            Assert.Equal("\"clickEvent\":{\"action\":\"run_command\",\"value\":\"/say \\\"hi\\\" C:\\\\x\\r\\ny\"}", d.ToJText());
         }
     }
 
@@ -115,6 +117,8 @@ public class DialogTests
             Assert.False(d.Visible);
             Assert.Equal("mdh:md", text.Text);
             Assert.Equal("\"font\":\"mdh:md\"", d.ToJText());
+            d.fontt = "mdh:\"md\\";
+            Assert.Equal("\"font\":\"mdh:\\\"md\\\\\"", d.ToJText());
         }
     }
 
