@@ -112,7 +112,7 @@ namespace JText_Studio_Minus
         /// give "clickEvent":{"action":"run_command","value":"/say hi"}. A null field becomes
         /// empty.
         /// </summary>
-        public string ToJText() => "\"clickEvent\":{\"action\":\"" + ce + "\",\"value\":\"" + cont?.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"}";
+        public string ToJText() => "\"clickEvent\":{\"action\":\"" + ce + "\",\"value\":\"" + JsonString.Escape(cont) + "\"}";
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {

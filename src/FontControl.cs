@@ -33,7 +33,7 @@ namespace JText_Studio_Minus
         /// <summary>
         /// For example, fontt "mdh:md" gives "font":"mdh:md".
         /// </summary>
-        public string ToJText() => "\"font\":\"" + fontt?.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"";
+        public string ToJText() => "\"font\":\"" + JsonString.Escape(fontt) + "\"";
 
         public FontControl deepCopy() => new FontControl() { fontt = fontt };
     }
